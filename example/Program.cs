@@ -70,13 +70,13 @@ public class Host
 	{
 		foreach (string handler in handlers.Split(' ', StringSplitOptions.RemoveEmptyEntries))
 		{
-			MonoBehaviour script = scripts.FirstOrDefault(s => Handler(s, handler) != null);
-			if (script == null)
+			(MonoBehaviour script, MethodInfo method) target = scripts.Select(s => (s, Handler(s, handler))).FirstOrDefault(t => t.Item2 != null);
+			if (target.method == null)
 			{
 				Console.WriteLine($"{scene} has no handler {handler}");
 				continue;
 			}
-			Handler(script, handler).Invoke(script, null);
+			target.method.Invoke(target.script, null);
 		}
 		if (SceneManager.pendingScene != null)
 		{
